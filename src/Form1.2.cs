@@ -112,7 +112,6 @@ namespace FileUtils
 
 		// Should we include the filter-dialog when appropriate
 		private bool filter;
-		private string defaultDir;
 
     #endregion //vars
 
@@ -410,9 +409,11 @@ namespace FileUtils
 						{
 							try
 							{
-								// File.Move throws when destPath already exists, so a "Yes" to the
-								// overwrite prompt still ends in the failure message rather than a
-								// replace.
+								// After a "Yes" to the overwrite prompt the existing file is deleted
+								// first, since File.Move does not replace a file; a rename that only
+								// changes letter case keeps its source.
+								if (File.Exists(destPath) && !destPath.ToLower().Equals(sourcePath.ToLower()))
+									File.Delete(destPath);
 								File.Move(sourcePath, destPath);
 							
 							}	

@@ -81,6 +81,32 @@ namespace FileUtils
             }
         }
 
+        private string settingsFile()
+        {
+            return Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FileUtils"), "settings.txt");
+        }
+
+        private void saveSettings()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(settingsFile()));
+            File.WriteAllLines(settingsFile(), new string[] {startTab, defaultDir, filter.ToString()});
+        }
+
+        private void Form1_Load(object sender, System.EventArgs e)
+        {
+            if(File.Exists(settingsFile()))
+            {
+                string[] lines=File.ReadAllLines(settingsFile());
+                startTab=lines[0];
+                defaultDir=lines[1];
+                filter=bool.Parse(lines[2]);
+            }
+            foreach(TabPage page in tabControl1.TabPages)
+            {
+                if(page.Text==startTab) tabControl1.SelectedTab=page;
+            }
+        }
+
         private void drawHex()
         {
             int i,j;

@@ -14,7 +14,6 @@ namespace FileUtils
     {
         #region ...
 
-        private string defaultDir = "";
 
         #endregion
 

@@ -9,6 +9,32 @@ namespace FileUtils
 
 	public partial class Form1 : System.Windows.Forms.Form
 	{
+		private void mnuMergeActionAdd_Click(object sender, System.EventArgs e)
+		{
+			ListViewItem item = null;
+			string[] str = new string[2];
+			FileInfo tempFileInfo = null;
+			if(Directory.Exists(this.defaultDir))
+				openFileDialog1.InitialDirectory = this.defaultDir;
+			if(this.openFileDialog1.ShowDialog(this)==DialogResult.OK)
+			{
+				for(int ii=0;ii<this.openFileDialog1.FileNames.Length;ii++)
+				{
+					// The icon, the FileInfo and the row are added together, so all three keep
+					// the same index.
+					this.ilMerge.Images.Add(ExtractIcon.GetIcon(this.openFileDialog1.FileNames[ii],true));
+					tempFileInfo = new FileInfo(this.openFileDialog1.FileNames[ii]);
+					this.mergeArrayList.Add(tempFileInfo);
+					str[0] = tempFileInfo.Name;
+					str[1] = tempFileInfo.Length.ToString() + " B";
+					item = new ListViewItem(str);
+					item.ImageIndex = this.ilMerge.Images.Count-1;
+					this.listMerge.Items.Add(item);
+				}
+				this.tbMergeRemAll.Enabled = true;
+			}
+		}
+
 		private void mnuMergeActionRem_Click(object sender, System.EventArgs e)
 		{
 			if(this.listMerge.SelectedIndices.Count > 0)
@@ -515,8 +541,7 @@ namespace FileUtils
 				MessageBox.Show(this,"There is no file to split","FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
 			}
-			// Only the segment-count mode is handled here. With segment-size selected, this action
-			// does nothing.
+			long[] segments = null;
 			if(this.radioSegCount.Checked)
 			{
 				int count = 0;
@@ -529,13 +554,27 @@ namespace FileUtils
 					MessageBox.Show(this,"'"+this.txtSegCount.Text+"' is not a valid number","FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 					return;
 				}
-				long[] segments = calcSegmentsFromCount(count, this.splitFile.Length);
-				if(segments == null)
-					return;
-				if(this.saveFileDialog1.ShowDialog(this)==DialogResult.OK)
+				segments = calcSegmentsFromCount(count, this.splitFile.Length);
+			}
+			else
+			{
+				long ssize = 0;
+				try
 				{
-					split(segments, this.saveFileDialog1.FileName);
+					ssize = long.Parse(this.txtSegSize.Text);
 				}
+				catch(Exception)
+				{
+					MessageBox.Show(this,"'"+this.txtSegSize.Text+"' is not a valid number","FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+					return;
+				}
+				segments = calcSegmentsFromSize(ssize, this.splitFile.Length);
+			}
+			if(segments == null)
+				return;
+			if(this.saveFileDialog1.ShowDialog(this)==DialogResult.OK)
+			{
+				split(segments, this.saveFileDialog1.FileName);
 			}
 		}
 
