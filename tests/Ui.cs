@@ -179,6 +179,24 @@ namespace FileUtils.Tests
 			};
 		}
 
+		/// <summary>
+		/// Mono's folder browser has only a tree: the folder is chosen as the tree would choose
+		/// it, in the dialog's selected path, and the dialog closed with OK.
+		/// </summary>
+		public static Action<Form> Folder(string path)
+		{
+			return delegate(Form f)
+			{
+				foreach(Control c in All(f))
+				{
+					FieldInfo owner = c.GetType().GetField("parentDialog", BindingFlags.Instance | BindingFlags.NonPublic);
+					if(owner != null)
+						typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner.GetValue(c), path);
+				}
+				f.DialogResult = DialogResult.OK;
+			};
+		}
+
 		/// <summary>A dialog of the program's own: fill it, then press its OK button.</summary>
 		public static Action<Form> Ok(Action<Form> fill)
 		{
