@@ -2505,7 +2505,7 @@ namespace FileUtils
                 this.textBoxes[i].Location = new System.Drawing.Point(460, 4 + 19 * i);
                 this.textBoxes[i].Name = "textBox" + i;
                 this.textBoxes[i].ReadOnly = true;
-                this.textBoxes[i].Size = new System.Drawing.Size(130, 18);
+                this.textBoxes[i].Size = new System.Drawing.Size(150, 18);
                 this.textBoxes[i].TabIndex = 850 + i;
                 this.textBoxes[i].TabStop = false;
                 this.textBoxes[i].KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyPress);

@@ -29,9 +29,6 @@ namespace FileUtils
 		{
 			InitializeComponent();
 
-			this.startTab = startTab;
-			this.defaultDir = defaultDir;
-			this.filter = filter;
 			// An unknown tab title leaves index 0, "FileUtils".
 			comboStartTab.SelectedIndex = Math.Max(0, comboStartTab.Items.IndexOf(startTab));
 			txtDefaultDir.Text = defaultDir;
