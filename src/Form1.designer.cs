@@ -1422,11 +1422,13 @@ namespace FileUtils
             // 
             this.ilSplit.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             this.ilSplit.ImageSize = new System.Drawing.Size(32, 32);
+            this.ilSplit.Images.Add(new System.Drawing.Bitmap(32, 32));
             // 
             // ilCompare
             // 
             this.ilCompare.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             this.ilCompare.ImageSize = new System.Drawing.Size(32, 32);
+            this.ilCompare.Images.Add(new System.Drawing.Bitmap(32, 32));
             // 
             // tabFileUtils
             // 
