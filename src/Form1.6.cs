@@ -730,7 +730,7 @@ namespace FileUtils
                         // line still count as one qualifying line.
                         if ( ((matchs > 0) && (invert == false)) || ((matchs == 0) && (invert == true)) ) //hittat ovan OCH invert == false: visa rad --- eller --- Ej hittat ovan OCH invert == true: visa rad
                         {
-                            if (fileMatchs <= maxHits) //rimligt antal per fil
+                            if (fileMatchs < maxHits) //rimligt antal per fil
                             {
                                 fileMatchs++;
                                 if (suppressOut == false) //skriv ut till utridnretns, ej tryckt på "suppress output"
