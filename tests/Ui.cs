@@ -109,7 +109,15 @@ namespace FileUtils.Tests
 						Messages.Add(MessageText(f));
 					if(next < steps.Length)
 					{
-						steps[next++](f);
+						try
+						{
+							steps[next++](f);
+						}
+						catch(Exception e)
+						{
+							error = "step " + next + " failed on " + f.Text + ": " + e.Message;
+							f.DialogResult = DialogResult.Cancel;
+						}
 					}
 					else
 					{
