@@ -2795,40 +2795,40 @@ namespace FileUtils
             // 
             // lblGrepCaption1
             // 
-            this.lblGrepCaption1.Location = new System.Drawing.Point(600, 10);
+            this.lblGrepCaption1.Location = new System.Drawing.Point(590, 10);
             this.lblGrepCaption1.Name = "lblGrepCaption1";
-            this.lblGrepCaption1.Size = new System.Drawing.Size(140, 18);
+            this.lblGrepCaption1.Size = new System.Drawing.Size(130, 18);
             this.lblGrepCaption1.Text = "Lines before:";
             // 
             // numGrepLinesBefore
             // 
-            this.numGrepLinesBefore.Location = new System.Drawing.Point(740, 8);
+            this.numGrepLinesBefore.Location = new System.Drawing.Point(720, 8);
             this.numGrepLinesBefore.Name = "numGrepLinesBefore";
             this.numGrepLinesBefore.Size = new System.Drawing.Size(60, 20);
             // 
             // lblGrepCaption2
             // 
-            this.lblGrepCaption2.Location = new System.Drawing.Point(600, 38);
+            this.lblGrepCaption2.Location = new System.Drawing.Point(590, 38);
             this.lblGrepCaption2.Name = "lblGrepCaption2";
-            this.lblGrepCaption2.Size = new System.Drawing.Size(140, 18);
+            this.lblGrepCaption2.Size = new System.Drawing.Size(130, 18);
             this.lblGrepCaption2.Text = "Lines after:";
             // 
             // numGrepLinesAfter
             // 
-            this.numGrepLinesAfter.Location = new System.Drawing.Point(740, 36);
+            this.numGrepLinesAfter.Location = new System.Drawing.Point(720, 36);
             this.numGrepLinesAfter.Name = "numGrepLinesAfter";
             this.numGrepLinesAfter.Size = new System.Drawing.Size(60, 20);
             // 
             // lblGrepCaption3
             // 
-            this.lblGrepCaption3.Location = new System.Drawing.Point(600, 66);
+            this.lblGrepCaption3.Location = new System.Drawing.Point(590, 66);
             this.lblGrepCaption3.Name = "lblGrepCaption3";
-            this.lblGrepCaption3.Size = new System.Drawing.Size(140, 18);
+            this.lblGrepCaption3.Size = new System.Drawing.Size(130, 18);
             this.lblGrepCaption3.Text = "Max hits (0 = no limit):";
             // 
             // numGrepMaxHits
             // 
-            this.numGrepMaxHits.Location = new System.Drawing.Point(740, 64);
+            this.numGrepMaxHits.Location = new System.Drawing.Point(720, 64);
             this.numGrepMaxHits.Name = "numGrepMaxHits";
             this.numGrepMaxHits.Size = new System.Drawing.Size(60, 20);
             this.numGrepMaxHits.Maximum = new decimal(new int[] {100000, 0, 0, 0});
