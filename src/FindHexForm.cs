@@ -177,7 +177,6 @@ namespace FileUtils {
 			// 
 			// button1
 			// 
-			this.button1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.button1.Location = new System.Drawing.Point(120, 200);
 			this.button1.Name = "button1";
 			this.button1.Size = new System.Drawing.Size(72, 24);
@@ -393,11 +392,12 @@ namespace FileUtils {
 		}
 
 		/// <summary>
-		/// The button's DialogResult closes the form; this flag makes the Closing handler skip
-		/// validation.
+		/// The flag is set before the form is closed, so the Closing handler skips validation.
+		/// (Mono closes a modal form as soon as a button's DialogResult is set, before Click.)
 		/// </summary>
 		private void button1_Click(object sender, System.EventArgs e) {
 			cancel = true;
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		/// <summary>
