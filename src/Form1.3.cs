@@ -177,15 +177,13 @@ namespace FileUtils
 		/// </summary>
 		private void replaceTextInFile(string file)
 		{
-			originalTextBox.Clear();
 			try
 			{
-				// The file goes through the RichTextBox as plain text, and the same control writes
-				// it back, so the control's text is whatever was last processed.
-				originalTextBox.LoadFile(file,RichTextBoxStreamType.PlainText);
+				// The file is read and written whole, so its line ends, last newline and
+				// non-ASCII text stay as they were outside the matches.
 				ReplRule r = null;
 				StringBuilder temp = new StringBuilder();
-				temp.Append(originalTextBox.Text);
+				temp.Append(File.ReadAllText(file));
 				for( int i=0; i<replaceRuleArrayList.Count; i++ )
 				{
 					r = (ReplRule)replaceRuleArrayList[i];
@@ -210,8 +208,7 @@ namespace FileUtils
 						}
 					}
 				}
-				originalTextBox.Text = temp.ToString();
-				originalTextBox.SaveFile(file,RichTextBoxStreamType.PlainText);
+				File.WriteAllText(file,temp.ToString());
 			}
 			catch(Exception e)
 			{

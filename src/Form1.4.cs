@@ -603,9 +603,9 @@ namespace FileUtils
                     break;
                 case "Mac" : this.comboLFFrom.SelectedIndex = 2;
                     break;
-                // Unknown or anything else is shown as Mac in the "from" combo; the item text
-                // itself does not change until the user picks a value.
-                default: this.comboLFFrom.SelectedIndex = 2;
+                // Unknown or anything else leaves the "from" combo unchosen, so the item text
+                // does not change until the user picks a value.
+                default: this.comboLFFrom.Text = "Choose here";
                     break;
             }
 

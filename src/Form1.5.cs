@@ -89,7 +89,11 @@ namespace FileUtils
         private void saveSettings()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(settingsFile()));
-            File.WriteAllLines(settingsFile(), new string[] {startTab, defaultDir, filter.ToString()});
+            System.Collections.ArrayList lines=new System.Collections.ArrayList(new string[] {startTab, defaultDir, filter.ToString()});
+            // Each custom action follows the preferences as three lines: name, program, arguments.
+            foreach(CustomAction ca in customActionArrayList)
+                lines.AddRange(new string[] {ca.name, ca.cmd, ca.args});
+            File.WriteAllLines(settingsFile(), (string[])lines.ToArray(typeof(string)));
         }
 
         private void Form1_Load(object sender, System.EventArgs e)
@@ -100,6 +104,13 @@ namespace FileUtils
                 startTab=lines[0];
                 defaultDir=lines[1];
                 filter=bool.Parse(lines[2]);
+                for(int i=3;i+2<lines.Length;i+=3)
+                {
+                    CustomAction ca=new CustomAction(lines[i],lines[i+1],lines[i+2]);
+                    listCustomActions.Items.Add(ca);
+                    customActionArrayList.Add(ca);
+                    btnClearCustomActions.Enabled=true;
+                }
             }
             foreach(TabPage page in tabControl1.TabPages)
             {
@@ -591,18 +602,18 @@ namespace FileUtils
 
         private void mnuHexActionInsertBytes_Click(object sender, System.EventArgs e)
         {
+            int nb=-1;
+            for(int i=0;i<hexBoxes.Length;i++)
+            {
+                if(hexBoxes[i].Focused)
+                {
+                    nb=i;
+                    break;
+                }
+            }
             InsByteForm insByteForm=new InsByteForm(false);
             if(insByteForm.ShowDialog(this)==DialogResult.OK)
             {
-                int nb=-1;
-                for(int i=0;i<hexBoxes.Length;i++)
-                {
-                    if(hexBoxes[i].Focused)
-                    {
-                        nb=i;
-                        break;
-                    }
-                }
                 if(nb==-1) return;
                 nb=nb+(hexScroll.Value*16);
                 if(nb>hexBytes.Length) return;

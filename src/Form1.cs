@@ -170,16 +170,23 @@ namespace FileUtils
 			if(this.listMerge.SelectedIndices.Count > 0)
 			{
 				this.tbMergeRem.Enabled = true;
-				// These enable Up and Down from the first selected item only. Nothing here
-				// disables them again while a selection exists, so they can stay enabled after the
-				// item is moved to either end.
+				// These enable Up and Down from the first selected item only, and disable them
+				// when that item is already at that end.
 				if(this.listMerge.SelectedIndices[0] > 0)
 				{
 					this.tbMergeUp.Enabled = true;
 				}
+				else
+				{
+					this.tbMergeUp.Enabled = false;
+				}
 				if(this.listMerge.SelectedIndices[0] < this.listMerge.Items.Count-1)
 				{
 					this.tbMergeDown.Enabled = true;
+				}
+				else
+				{
+					this.tbMergeDown.Enabled = false;
 				}
 			}
 			else

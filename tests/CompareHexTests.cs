@@ -111,6 +111,12 @@ namespace FileUtils.Tests
 				Click(form, "mnuHexActionInsertByte");
 				Focus(form, 4);
 				Click(form, "mnuHexDeleteByte");
+				Focus(form, 3);
+				Click(form, "mnuHexActionInsertBytes", Ui.Ok(delegate(Form f)
+				{
+					Ui.Find<NumericUpDown>(f, "numBytes").Value = 2;
+					Ui.Find<NumericUpDown>(f, "numVal").Value = 0xEE;
+				}));
 				Click(form, "mnuHexAppendBytes", Ui.Ok(delegate(Form f)
 				{
 					Ui.Find<NumericUpDown>(f, "numBytes").Value = 2;
@@ -118,7 +124,7 @@ namespace FileUtils.Tests
 				}));
 				string saved = Path.Combine(Ui.TempDir(), "saved.bin");
 				Click(form, "mnuHexActionSave", Ui.Files(saved));
-				byte[] expected = { 0x30, 0x4A, 0x00, 0x32, 0x34, 0x35, 0x36, 0x37, 0x38, 0x39, 0x3A, 0x3B, 0x3C, 0x3D, 0x3E, 0x3F, 0x40, 0x41, 0x42, 0x43, 0xFF, 0xFF };
+				byte[] expected = { 0x30, 0x4A, 0x00, 0xEE, 0xEE, 0x32, 0x34, 0x35, 0x36, 0x37, 0x38, 0x39, 0x3A, 0x3B, 0x3C, 0x3D, 0x3E, 0x3F, 0x40, 0x41, 0x42, 0x43, 0xFF, 0xFF };
 				Assert.Equal(expected, File.ReadAllBytes(saved));
 			}
 		}

@@ -8,7 +8,7 @@ namespace FileUtils.Tests
 {
 	public class CountGrepActionTests
 	{
-		static Action<Form> Action(string name, string cmd, string args)
+		internal static Action<Form> Action(string name, string cmd, string args)
 		{
 			return Ui.Ok(delegate(Form f)
 			{

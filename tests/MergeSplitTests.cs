@@ -24,6 +24,8 @@ namespace FileUtils.Tests
 				list.Items[2].Selected = true;
 				Ui.Get<MenuItem>(form, "mnuMergeActionUp").PerformClick();
 				Assert.Equal(new[] { "a.txt", "c.txt", "b.txt" }, Ui.Rows(list, 0));
+				list.Items[0].Selected = true;
+				Assert.False(Ui.Get<ToolStripItem>(form, "tbMergeUp").Enabled);
 				Ui.Answering(Ui.Get<MenuItem>(form, "mnuMergeActionMerge").PerformClick, Ui.Files(output), Ui.Press(DialogResult.OK));
 				Assert.Equal(new[] { "Files merged successfully!" }, Ui.Messages.ToArray());
 				Assert.Equal("AAACbb", File.ReadAllText(output));

@@ -124,8 +124,8 @@ namespace FileUtils.Tests
 		public void ReplaceAppliesCaseSensitiveAndInsensitiveRulesToCopiesAndInPlace()
 		{
 			string dir = Ui.TempDir(), oldDir = Ui.TempDir(), newDir = Ui.TempDir();
-			string a = Ui.Write(dir, "a.txt", "Cat dog");
-			string b = Ui.Write(dir, "b.txt", "CAT Dog dog");
+			string a = Ui.Write(dir, "a.txt", "Cat dog café\n");
+			string b = Ui.Write(dir, "b.txt", "CAT Dog dog\r\n");
 			using(Form1 form = Ui.Start())
 			{
 				Ui.Get<TabControl>(form, "tabControl1").SelectedTab = Ui.Get<TabPage>(form, "tabReplace");
@@ -137,12 +137,12 @@ namespace FileUtils.Tests
 					Targets(oldDir, newDir), Ui.Press(DialogResult.OK));
 				Assert.Contains("successfully", Ui.Messages[0]);
 			}
-			Assert.Equal("Cat dog", File.ReadAllText(Path.Combine(oldDir, "a.txt")));
-			Assert.Equal("CAT Dog dog", File.ReadAllText(Path.Combine(oldDir, "b.txt")));
+			Assert.Equal("Cat dog café\n", File.ReadAllText(Path.Combine(oldDir, "a.txt")));
+			Assert.Equal("CAT Dog dog\r\n", File.ReadAllText(Path.Combine(oldDir, "b.txt")));
 			foreach(string d in new[] { newDir, dir })
 			{
-				Assert.Equal("cow fox", File.ReadAllText(Path.Combine(d, "a.txt")));
-				Assert.Equal("cow Dog fox", File.ReadAllText(Path.Combine(d, "b.txt")));
+				Assert.Equal("cow fox café\n", File.ReadAllText(Path.Combine(d, "a.txt")));
+				Assert.Equal("cow Dog fox\r\n", File.ReadAllText(Path.Combine(d, "b.txt")));
 			}
 		}
 

@@ -37,12 +37,16 @@ namespace FileUtils.Tests
 					Ui.Find<TextBox>(f, "txtDefaultDir").Text = dir;
 					Ui.Find<CheckBox>(f, "checkFilter").Checked = true;
 				}));
+				Ui.Answering(Ui.Get<Button>(form, "btnAddCustomAction").PerformClick, CountGrepActionTests.Action("Touch", "touch", "x y"));
 			}
 			using(Form1 form = Ui.Start(true))
 			{
 				Assert.Equal("Grep", Ui.Get<TabControl>(form, "tabControl1").SelectedTab.Text);
 				Assert.Equal(dir, Ui.Get<string>(form, "defaultDir"));
 				Assert.True(Ui.Get<bool>(form, "filter"));
+				CustomAction action = (CustomAction)Ui.Get<ListBox>(form, "listCustomActions").Items[0];
+				Assert.Equal(new[] { "Touch", "touch", "x y" }, new[] { action.name, action.cmd, action.args });
+				Assert.True(Ui.Get<Button>(form, "btnClearCustomActions").Enabled);
 				// The file dialogs start in the default folder.
 				Ui.Answering(Ui.Get<MenuItem>(form, "mnuGrepActionAdd").PerformClick, Ui.Press(DialogResult.Cancel));
 				Assert.Equal(dir, Ui.Get<OpenFileDialog>(form, "openFileDialog1").InitialDirectory);

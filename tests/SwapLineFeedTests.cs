@@ -74,6 +74,9 @@ namespace FileUtils.Tests
 				list.Items[1].Selected = true;
 				Ui.Get<ComboBox>(form, "comboLFTo").SelectedIndex = 0;
 				Assert.Equal(new[] { "Unix", "Windows (DOS)", "Unix", "Unix" }, Ui.Rows(list, 2));
+				list.Items[1].Selected = false;
+				list.Items[3].Selected = true;
+				Assert.Equal("Unknown", list.Items[3].SubItems[1].Text);
 				Ui.Answering(Ui.Get<MenuItem>(form, "mnuLFActionConvert").PerformClick,
 					Ui.Press(DialogResult.OK), Copying(olds, news, true), Ui.Press(DialogResult.OK));
 				Assert.Contains("Continue?", Ui.Messages[0]);
