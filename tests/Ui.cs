@@ -32,6 +32,10 @@ namespace FileUtils.Tests
 			if(!keepSettings && Directory.Exists(Path.Combine(config, "FileUtils")))
 				Directory.Delete(Path.Combine(config, "FileUtils"), true);
 			Form1 form = new Form1();
+			// Mono's file dialogs otherwise open in the last folder any program used, and one
+			// full of images can deadlock them (their thumbnail thread): start in the tests' own.
+			Get<OpenFileDialog>(form, "openFileDialog1").InitialDirectory = config;
+			Get<SaveFileDialog>(form, "saveFileDialog1").InitialDirectory = config;
 			form.Show();
 			Application.DoEvents();
 			return form;
