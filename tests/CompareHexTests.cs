@@ -85,11 +85,6 @@ namespace FileUtils.Tests
 			typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs(key) });
 		}
 
-		static void Click(Form1 form, string item, params System.Action<Form>[] steps)
-		{
-			Ui.Answering(Ui.Get<MenuItem>(form, item).PerformClick, steps);
-		}
-
 		[Fact]
 		public void HexEditorOpensEditsAndSaves()
 		{
@@ -108,22 +103,22 @@ namespace FileUtils.Tests
 				Type(Box(form, 1), 'a');
 				Assert.Equal("4A", Box(form, 1).Text);
 				Assert.True(Box(form, 2).Focused);
-				Click(form, "mnuHexActionInsertByte");
+				Ui.Click(form, "mnuHexActionInsertByte");
 				Focus(form, 4);
-				Click(form, "mnuHexDeleteByte");
+				Ui.Click(form, "mnuHexDeleteByte");
 				Focus(form, 3);
-				Click(form, "mnuHexActionInsertBytes", Ui.Ok(delegate(Form f)
+				Ui.Click(form, "mnuHexActionInsertBytes", Ui.Ok(delegate(Form f)
 				{
 					Ui.Find<NumericUpDown>(f, "numBytes").Value = 2;
 					Ui.Find<NumericUpDown>(f, "numVal").Value = 0xEE;
 				}));
-				Click(form, "mnuHexAppendBytes", Ui.Ok(delegate(Form f)
+				Ui.Click(form, "mnuHexAppendBytes", Ui.Ok(delegate(Form f)
 				{
 					Ui.Find<NumericUpDown>(f, "numBytes").Value = 2;
 					Ui.Find<NumericUpDown>(f, "numVal").Value = 255;
 				}));
 				string saved = Path.Combine(Ui.TempDir(), "saved.bin");
-				Click(form, "mnuHexActionSave", Ui.Files(saved));
+				Ui.Click(form, "mnuHexActionSave", Ui.Files(saved));
 				byte[] expected = { 0x30, 0x4A, 0x00, 0xEE, 0xEE, 0x32, 0x34, 0x35, 0x36, 0x37, 0x38, 0x39, 0x3A, 0x3B, 0x3C, 0x3D, 0x3E, 0x3F, 0x40, 0x41, 0x42, 0x43, 0xFF, 0xFF };
 				Assert.Equal(expected, File.ReadAllBytes(saved));
 			}
@@ -152,23 +147,23 @@ namespace FileUtils.Tests
 			using(Form1 form = OpenHex(data))
 			{
 				VScrollBar scroll = Ui.Get<VScrollBar>(form, "hexScroll");
-				Click(form, "mnuHexActionFindMark", FindStep("AB CD", true), Ui.Press(DialogResult.OK));
+				Ui.Click(form, "mnuHexActionFindMark", FindStep("AB CD", true), Ui.Press(DialogResult.OK));
 				Assert.Equal("2 occurrences found and marked", Ui.Messages[0]);
 				Assert.Equal(Color.Blue, Box(form, 5).BackColor);
 				Assert.Equal(Color.Blue, Box(form, 6).BackColor);
 				Assert.Equal(Color.White, Box(form, 7).BackColor);
 				Assert.Equal(Color.Blue, Box(form, 34).BackColor);
-				Click(form, "mnuHexActionFind", FindStep("AB CD", false));
+				Ui.Click(form, "mnuHexActionFind", FindStep("AB CD", false));
 				Assert.True(Box(form, 5).Focused);
-				Click(form, "mnuHexActionFindNext");
+				Ui.Click(form, "mnuHexActionFindNext");
 				Assert.Equal(2, scroll.Value);
 				Assert.True(Box(form, 1).Focused);
-				Click(form, "mnuHexActionFindNext", Ui.Press(DialogResult.OK));
+				Ui.Click(form, "mnuHexActionFindNext", Ui.Press(DialogResult.OK));
 				Assert.Equal("No more occurences found", Ui.Messages[0]);
-				Click(form, "mnuHexActionGoto", Ui.Ok(delegate(Form f) { Ui.Find<NumericUpDown>(f, "numOffset").Value = 18; }));
+				Ui.Click(form, "mnuHexActionGoto", Ui.Ok(delegate(Form f) { Ui.Find<NumericUpDown>(f, "numOffset").Value = 18; }));
 				Assert.Equal(1, scroll.Value);
 				Assert.True(Box(form, 2).Focused);
-				Click(form, "mnuHexActionGoto", Ui.Ok(delegate(Form f) { Ui.Find<NumericUpDown>(f, "numOffset").Value = 40; }), Ui.Press(DialogResult.OK));
+				Ui.Click(form, "mnuHexActionGoto", Ui.Ok(delegate(Form f) { Ui.Find<NumericUpDown>(f, "numOffset").Value = 40; }), Ui.Press(DialogResult.OK));
 				Assert.Equal("Value greater than file size", Ui.Messages[0]);
 				Assert.Equal(1, scroll.Value);
 			}

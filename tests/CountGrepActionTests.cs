@@ -27,15 +27,6 @@ namespace FileUtils.Tests
 			});
 		}
 
-		static void Click(Form1 form, string name, params Action<Form>[] steps)
-		{
-			object item = Ui.Get<object>(form, name);
-			if(item is MenuItem)
-				Ui.Answering(((MenuItem)item).PerformClick, steps);
-			else
-				Ui.Answering(((Button)item).PerformClick, steps);
-		}
-
 		static Form1 StartOnGrep()
 		{
 			Form1 form = Ui.Start();
@@ -54,13 +45,13 @@ namespace FileUtils.Tests
 				Button del = Ui.Get<Button>(form, "btnDelCustomAction");
 				Button clear = Ui.Get<Button>(form, "btnClearCustomActions");
 
-				Click(form, "btnAddCustomAction", Action("Nothing", "", ""), Ui.Press(DialogResult.OK));
+				Ui.Click(form, "btnAddCustomAction", Action("Nothing", "", ""), Ui.Press(DialogResult.OK));
 				Assert.Equal("No program name has been entered", Ui.Messages[0]);
 				Assert.Empty(list.Items);
 				Assert.False(clear.Enabled);
 
-				Click(form, "btnAddCustomAction", Action("Touch", "touch", ran));
-				Click(form, "btnAddCustomAction", Action("", "true", ""));
+				Ui.Click(form, "btnAddCustomAction", Action("Touch", "touch", ran));
+				Ui.Click(form, "btnAddCustomAction", Action("", "true", ""));
 				Assert.Equal(new[] { "Touch", "<No name>" }, new[] { list.Items[0].ToString(), list.Items[1].ToString() });
 				Assert.True(clear.Enabled);
 				Assert.False(run.Enabled);
@@ -69,17 +60,17 @@ namespace FileUtils.Tests
 				list.SelectedIndex = 0;
 				Assert.True(run.Enabled);
 				Assert.True(del.Enabled);
-				Click(form, "btnRunCustomAction");
+				Ui.Click(form, "btnRunCustomAction");
 				for(int i = 0; i < 50 && !File.Exists(ran); i++)
 					Thread.Sleep(100);
 				Assert.True(File.Exists(ran));
 
-				Click(form, "btnDelCustomAction");
+				Ui.Click(form, "btnDelCustomAction");
 				Assert.Single(list.Items);
 				Assert.Equal("<No name>", list.Items[0].ToString());
 				Assert.True(clear.Enabled);
 
-				Click(form, "btnClearCustomActions");
+				Ui.Click(form, "btnClearCustomActions");
 				Assert.Empty(list.Items);
 				Assert.False(run.Enabled);
 				Assert.False(del.Enabled);
@@ -95,15 +86,15 @@ namespace FileUtils.Tests
 			string b = Ui.Write(dir, "b.txt", "x y\n");
 			using(Form1 form = Ui.Start())
 			{
-				Click(form, "mnuWcActionAction", Ui.Press(DialogResult.OK));
+				Ui.Click(form, "mnuWcActionAction", Ui.Press(DialogResult.OK));
 				Assert.Equal("There are no files available", Ui.Messages[0]);
 
-				Click(form, "mnuWcActionAddFiles", Ui.Files(a, b));
+				Ui.Click(form, "mnuWcActionAddFiles", Ui.Files(a, b));
 				ListView list = Ui.Get<ListView>(form, "listWc");
 				Assert.Equal(new[] { "a.txt", "b.txt" }, Ui.Rows(list, 0));
 				Assert.Equal(new[] { "?", "?" }, Ui.Rows(list, 1));
 
-				Click(form, "mnuWcActionAction");
+				Ui.Click(form, "mnuWcActionAction");
 				Assert.Equal(new[] { "2", "1" }, Ui.Rows(list, 1));
 				Assert.Equal(new[] { "5", "2" }, Ui.Rows(list, 2));
 				Assert.Equal(new[] { "19", "2" }, Ui.Rows(list, 3));
@@ -123,21 +114,21 @@ namespace FileUtils.Tests
 			string b = Ui.Write(dir, "b.txt", "nothing here\n");
 			using(Form1 form = StartOnGrep())
 			{
-				Click(form, "mnuGrepActionAction", Ui.Press(DialogResult.OK));
+				Ui.Click(form, "mnuGrepActionAction", Ui.Press(DialogResult.OK));
 				Assert.Equal("There are no files to search", Ui.Messages[0]);
-				Click(form, "mnuGrepActionAdd", Ui.Files(a, b));
-				Click(form, "mnuGrepActionAction", Ui.Press(DialogResult.OK));
+				Ui.Click(form, "mnuGrepActionAdd", Ui.Files(a, b));
+				Ui.Click(form, "mnuGrepActionAction", Ui.Press(DialogResult.OK));
 				Assert.Equal("There are no patterns to find", Ui.Messages[0]);
 
-				Click(form, "btnPatternAdd", Pattern("apple", false));
-				Click(form, "btnPatternAdd", Pattern("\\d+", true));
+				Ui.Click(form, "btnPatternAdd", Pattern("apple", false));
+				Ui.Click(form, "btnPatternAdd", Pattern("\\d+", true));
 				ListBox patterns = Ui.Get<ListBox>(form, "listPatterns");
 				Assert.Equal("apple", patterns.Items[0].ToString());
 				Assert.Equal("(RE): \\d+", patterns.Items[1].ToString());
 
 				Ui.Get<CheckBox>(form, "checkGrepPrintName").Checked = true;
 				Ui.Get<CheckBox>(form, "checkGrepPrintLineNb").Checked = true;
-				Click(form, "mnuGrepActionAction");
+				Ui.Click(form, "mnuGrepActionAction");
 				Assert.Equal("a.txt (1): apple pie\na.txt (3): cherry 42\n", Ui.Get<RichTextBox>(form, "grepOutput").Text);
 				Assert.Equal(new[] { "2", "0" }, Ui.Rows(Ui.Get<ListView>(form, "listGrep"), 1));
 			}
@@ -149,19 +140,19 @@ namespace FileUtils.Tests
 			string a = Ui.Write(Ui.TempDir(), "a.txt", "HIT a\nb\nc\nHIT d\n");
 			using(Form1 form = StartOnGrep())
 			{
-				Click(form, "mnuGrepActionAdd", Ui.Files(a));
-				Click(form, "btnPatternAdd", Pattern("HIT", false));
+				Ui.Click(form, "mnuGrepActionAdd", Ui.Files(a));
+				Ui.Click(form, "btnPatternAdd", Pattern("HIT", false));
 				Ui.Get<CheckBox>(form, "checkGrepPrintLineNb").Checked = true;
 				Ui.Get<NumericUpDown>(form, "numGrepLinesBefore").Value = 1;
 				Ui.Get<NumericUpDown>(form, "numGrepLinesAfter").Value = 1;
 				RichTextBox output = Ui.Get<RichTextBox>(form, "grepOutput");
 				string sep = "-------------------\n";
 
-				Click(form, "mnuGrepActionAction");
+				Ui.Click(form, "mnuGrepActionAction");
 				Assert.Equal("(1): HIT a\n(2): b\n" + sep + "(3): c\n(4): HIT d\n" + sep, output.Text);
 
 				Ui.Get<NumericUpDown>(form, "numGrepLinesAfter").Value = 0;
-				Click(form, "mnuGrepActionAction");
+				Ui.Click(form, "mnuGrepActionAction");
 				Assert.Equal("(1): HIT a\n" + sep + "(3): c\n(4): HIT d\n" + sep, output.Text);
 			}
 		}
@@ -172,18 +163,18 @@ namespace FileUtils.Tests
 			string a = Ui.Write(Ui.TempDir(), "a.txt", "a\nb\nc\nd\nmatch\n");
 			using(Form1 form = StartOnGrep())
 			{
-				Click(form, "mnuGrepActionAdd", Ui.Files(a));
-				Click(form, "btnPatternAdd", Pattern("match", false));
+				Ui.Click(form, "mnuGrepActionAdd", Ui.Files(a));
+				Ui.Click(form, "btnPatternAdd", Pattern("match", false));
 				Ui.Get<CheckBox>(form, "checkGrepInvertResult").Checked = true;
 				RichTextBox output = Ui.Get<RichTextBox>(form, "grepOutput");
 				ListView list = Ui.Get<ListView>(form, "listGrep");
 
-				Click(form, "mnuGrepActionAction");
+				Ui.Click(form, "mnuGrepActionAction");
 				Assert.Equal("a\nb\nc\nd\n", output.Text);
 				Assert.Equal("4", Ui.Rows(list, 1)[0]);
 
 				Ui.Get<NumericUpDown>(form, "numGrepMaxHits").Value = 2;
-				Click(form, "mnuGrepActionAction");
+				Ui.Click(form, "mnuGrepActionAction");
 				Assert.Equal("a\nb\n", output.Text);
 				Assert.Equal("> 2", Ui.Rows(list, 1)[0]);
 			}
@@ -198,8 +189,8 @@ namespace FileUtils.Tests
 			Ui.Write(dir, "c.txt", "c");
 			using(Form1 form = Ui.Start())
 			{
-				Click(form, "mnuMainEditPrefs", Ui.Ok(delegate(Form f) { Ui.Find<CheckBox>(f, "checkFilter").Checked = true; }));
-				Click(form, "mnuWcActionAddDirExclSub", Ui.Folder(dir), Ui.Ok(delegate(Form f) { Ui.Find<TextBox>(f, "txtFilter").Text = "*.txt"; }));
+				Ui.Click(form, "mnuMainEditPrefs", Ui.Ok(delegate(Form f) { Ui.Find<CheckBox>(f, "checkFilter").Checked = true; }));
+				Ui.Click(form, "mnuWcActionAddDirExclSub", Ui.Folder(dir), Ui.Ok(delegate(Form f) { Ui.Find<TextBox>(f, "txtFilter").Text = "*.txt"; }));
 				string[] rows = Ui.Rows(Ui.Get<ListView>(form, "listWc"), 0);
 				Array.Sort(rows);
 				Assert.Equal(new[] { "a.txt", "c.txt" }, rows);

@@ -24,18 +24,6 @@ namespace FileUtils.Tests
 			return Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray();
 		}
 
-		static Action<Form> Targets(string oldDir, string newDir)
-		{
-			return Ui.Ok(delegate(Form f)
-			{
-				Ui.Find<CheckBox>(f, "checkCopyOld").Checked = true;
-				Ui.Find<TextBox>(f, "txtCopyOldDir").Text = oldDir;
-				Ui.Find<CheckBox>(f, "checkCopyNew").Checked = true;
-				Ui.Find<TextBox>(f, "txtCopyNewDir").Text = newDir;
-				Ui.Find<CheckBox>(f, "checkRenameInPos").Checked = true;
-			});
-		}
-
 		static Action<Form> Rule(string olds, string news, bool caseSensitive)
 		{
 			return Ui.Ok(delegate(Form f)
@@ -75,7 +63,7 @@ namespace FileUtils.Tests
 					Ui.Answering(Ui.Get<Button>(form, "btnAddReplRule").PerformClick, Rule("b", "bee", false));
 					Assert.Equal(new[] { "My Holiday._1.jpg", "Bee_2.JPG" }, Ui.Rows(list, 1));
 					Ui.Answering(Ui.Get<MenuItem>(form, "mnuRenameActionRename").PerformClick,
-						Targets(oldDir, newDir), Ui.Press(DialogResult.OK));
+						Ui.Copying(oldDir, newDir, true), Ui.Press(DialogResult.OK));
 					Assert.Contains("successfully", Ui.Messages[0]);
 				}
 				Assert.Equal(new[] { "b.JPG", "my  holiday..jpg" }, Names(oldDir));
@@ -134,7 +122,7 @@ namespace FileUtils.Tests
 				Ui.Answering(add.PerformClick, Rule("cat", "cow", false));
 				Ui.Answering(Ui.Get<MenuItem>(form, "mnuReplaceActionAdd").PerformClick, Ui.Files(a, b));
 				Ui.Answering(Ui.Get<MenuItem>(form, "mnuReplaceActionReplace").PerformClick,
-					Targets(oldDir, newDir), Ui.Press(DialogResult.OK));
+					Ui.Copying(oldDir, newDir, true), Ui.Press(DialogResult.OK));
 				Assert.Contains("successfully", Ui.Messages[0]);
 			}
 			Assert.Equal("Cat dog café\n", File.ReadAllText(Path.Combine(oldDir, "a.txt")));

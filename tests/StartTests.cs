@@ -37,7 +37,7 @@ namespace FileUtils.Tests
 					Ui.Find<TextBox>(f, "txtDefaultDir").Text = dir;
 					Ui.Find<CheckBox>(f, "checkFilter").Checked = true;
 				}));
-				Ui.Answering(Ui.Get<Button>(form, "btnAddCustomAction").PerformClick, CountGrepActionTests.Action("Touch", "touch", "x y"));
+				Ui.Click(form, "btnAddCustomAction", CountGrepActionTests.Action("Touch", "touch", "x y"));
 			}
 			using(Form1 form = Ui.Start(true))
 			{

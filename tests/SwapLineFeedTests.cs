@@ -6,18 +6,6 @@ namespace FileUtils.Tests
 {
 	public class SwapLineFeedTests
 	{
-		static System.Action<Form> Copying(string oldDir, string newDir, bool inPlace)
-		{
-			return Ui.Ok(delegate(Form f)
-			{
-				Ui.Find<CheckBox>(f, "checkCopyOld").Checked = oldDir != null;
-				Ui.Find<TextBox>(f, "txtCopyOldDir").Text = oldDir ?? "";
-				Ui.Find<CheckBox>(f, "checkCopyNew").Checked = newDir != null;
-				Ui.Find<TextBox>(f, "txtCopyNewDir").Text = newDir ?? "";
-				Ui.Find<CheckBox>(f, "checkRenameInPos").Checked = inPlace;
-			});
-		}
-
 		static string Read(string dir, string name)
 		{
 			return File.ReadAllText(Path.Combine(dir, name));
@@ -38,9 +26,9 @@ namespace FileUtils.Tests
 				Assert.Equal(new[] { "4 B", "5 B" }, Ui.Rows(list, 1));
 				MenuItem swap = Ui.Get<MenuItem>(form, "mnuByteSwapActionSwap");
 				Ui.Get<RadioButton>(form, "radioBsSkipFirst").Checked = true;
-				Ui.Answering(swap.PerformClick, Copying(null, first, false), Ui.Press(DialogResult.OK));
+				Ui.Answering(swap.PerformClick, Ui.Copying(null, first, false), Ui.Press(DialogResult.OK));
 				Ui.Get<RadioButton>(form, "radioBsSkipLast").Checked = true;
-				Ui.Answering(swap.PerformClick, Copying(olds, news, true), Ui.Press(DialogResult.OK));
+				Ui.Answering(swap.PerformClick, Ui.Copying(olds, news, true), Ui.Press(DialogResult.OK));
 				Assert.Equal("Files copied/swapped successfully!", Ui.Messages[0]);
 			}
 			Assert.Equal(new byte[] { 2, 1, 4, 3 }, File.ReadAllBytes(Path.Combine(first, "even.bin")));
@@ -78,7 +66,7 @@ namespace FileUtils.Tests
 				list.Items[3].Selected = true;
 				Assert.Equal("Unknown", list.Items[3].SubItems[1].Text);
 				Ui.Answering(Ui.Get<MenuItem>(form, "mnuLFActionConvert").PerformClick,
-					Ui.Press(DialogResult.OK), Copying(olds, news, true), Ui.Press(DialogResult.OK));
+					Ui.Press(DialogResult.OK), Ui.Copying(olds, news, true), Ui.Press(DialogResult.OK));
 				Assert.Contains("Continue?", Ui.Messages[0]);
 				Assert.Equal("Files copied/converted successfully!", Ui.Messages[1]);
 			}

@@ -209,6 +209,32 @@ namespace FileUtils.Tests
 			};
 		}
 
+		/// <summary>Clicks the menu item or button named, answering the dialogs it opens.</summary>
+		public static void Click(Form1 form, string name, params Action<Form>[] steps)
+		{
+			object item = Get<object>(form, name);
+			if(item is MenuItem)
+				Answering(((MenuItem)item).PerformClick, steps);
+			else
+				Answering(((Button)item).PerformClick, steps);
+		}
+
+		/// <summary>
+		/// The copy/in-place dialog of rename, replace, byte swap and line feeds: a null folder
+		/// leaves its copy unchecked.
+		/// </summary>
+		public static Action<Form> Copying(string oldDir, string newDir, bool inPlace)
+		{
+			return Ok(delegate(Form f)
+			{
+				Find<CheckBox>(f, "checkCopyOld").Checked = oldDir != null;
+				Find<TextBox>(f, "txtCopyOldDir").Text = oldDir ?? "";
+				Find<CheckBox>(f, "checkCopyNew").Checked = newDir != null;
+				Find<TextBox>(f, "txtCopyNewDir").Text = newDir ?? "";
+				Find<CheckBox>(f, "checkRenameInPos").Checked = inPlace;
+			});
+		}
+
 		/// <summary>A dialog of the program's own: fill it, then press its OK button.</summary>
 		public static Action<Form> Ok(Action<Form> fill)
 		{
