@@ -24,6 +24,9 @@ namespace FileUtils.Tests
 			// Form1 keeps its settings in the user's application-data folder: point it at a
 			// folder of the tests' own.
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+			// Mono's controls otherwise replace xunit's synchronization context on the test thread
+			// with one whose posts run only while that thread pumps messages.
+			WindowsFormsSynchronizationContext.AutoInstall = false;
 		}
 
 		/// <summary>Starts the window as Main does, for a new user unless keepSettings.</summary>
