@@ -399,8 +399,7 @@ namespace FileUtils
 								// CANCEL
 							else if (answer == DialogResult.Cancel)
 							{
-								// Cancel here exits without resetting the status bar, unlike the
-								// two copy loops.
+								statusBar1.Text = "Action cancelled";
 								return;
 							}						
 						}

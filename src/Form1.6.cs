@@ -730,10 +730,10 @@ namespace FileUtils
                         // line still count as one qualifying line.
                         if ( ((matchs > 0) && (invert == false)) || ((matchs == 0) && (invert == true)) ) //hittat ovan OCH invert == false: visa rad --- eller --- Ej hittat ovan OCH invert == true: visa rad
                         {
-                            if (fileMatchs < maxHits) //rimligt antal per fil
+                            if (fileMatchs <= maxHits) //rimligt antal per fil
                             {
                                 fileMatchs++;
-                                if (suppressOut == false) //skriv ut till utridnretns, ej tryckt på "suppress output"
+                                if (suppressOut == false && fileMatchs <= maxHits) //skriv ut till utridnretns, ej tryckt på "suppress output"
                                 {
                                     string tmpStr = "";
                                     if (linesBefore > 0) //visa aktuella rader före
@@ -834,9 +834,9 @@ namespace FileUtils
                             }
                         }
                     }
-                    // Once the per-file count has reached maxHits, the label shows "> N" instead
-                    // of the count.
-                    if (fileMatchs < maxHits)
+                    // The count runs one past maxHits, so a file with more than maxHits hits shows
+                    // "> N" instead of the count.
+                    if (fileMatchs <= maxHits)
                     {
                         listGrep.Items[i].SubItems[1].Text = fileMatchs.ToString ();
                     }

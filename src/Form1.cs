@@ -450,10 +450,10 @@ namespace FileUtils
 		{
 			if(this.radioSegCount.Checked)
 			{
-				long count = 0;
+				int count = 0;
 				try
 				{
-					count = long.Parse(this.txtSegCount.Text);
+					count = int.Parse(this.txtSegCount.Text);
 				}
 				catch(Exception)
 				{
@@ -461,9 +461,7 @@ namespace FileUtils
 					return;
 				}
 				long size = this.splitFile.Length;
-				// A count above int.MaxValue wraps when cast to int. The resulting value then goes
-				// to the checks in calcSegmentsFromCount.
-				long[] segments = calcSegmentsFromCount((int)count,size);
+				long[] segments = calcSegmentsFromCount(count,size);
 				if(segments != null)
 				{
 					this.lblSegmentCount.Text = segments.Length.ToString();

@@ -177,6 +177,11 @@ namespace FileUtils.Tests
 				Ui.Click(form, "mnuGrepActionAction");
 				Assert.Equal("a\nb\n", output.Text);
 				Assert.Equal("> 2", Ui.Rows(list, 1)[0]);
+
+				Ui.Get<NumericUpDown>(form, "numGrepMaxHits").Value = 4;
+				Ui.Click(form, "mnuGrepActionAction");
+				Assert.Equal("a\nb\nc\nd\n", output.Text);
+				Assert.Equal("4", Ui.Rows(list, 1)[0]);
 			}
 		}
 

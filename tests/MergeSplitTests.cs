@@ -60,6 +60,10 @@ namespace FileUtils.Tests
 				Ui.Answering(Ui.Get<MenuItem>(form, "mnuSplitActionSplit").PerformClick, Ui.Press(DialogResult.OK));
 				Assert.Equal(new[] { "Segment count must be less than file size!" }, Ui.Messages.ToArray());
 				Assert.Equal(7, Directory.GetFiles(dir).Length);
+
+				Ui.Get<TextBox>(form, "txtSegCount").Text = "4294967299";
+				Ui.Answering(Ui.Get<Button>(form, "btnPreview").PerformClick, Ui.Press(DialogResult.OK));
+				Assert.Equal(new[] { "'4294967299' is not a valid number" }, Ui.Messages.ToArray());
 			}
 		}
 
