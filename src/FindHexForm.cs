@@ -440,7 +440,7 @@ namespace FileUtils {
 					if(txtHex.Text.ToLower()[i].Equals('a') || txtHex.Text.ToLower()[i].Equals('b') ||
 						txtHex.Text.ToLower()[i].Equals('c') || txtHex.Text.ToLower()[i].Equals('d') || 
 						txtHex.Text.ToLower()[i].Equals('e') || txtHex.Text.ToLower()[i].Equals('f') ||
-						char.IsNumber(txtHex.Text[i]) || char.IsWhiteSpace(txtHex.Text[i]))
+						(txtHex.Text[i] >= '0' && txtHex.Text[i] <= '9') || txtHex.Text[i] == ' ')
 						result = (result) ? true:false;
 					else
 						result = (result) ? false:false;

@@ -124,6 +124,10 @@ namespace FileUtils
 								try
 								{
 									File.Copy(oldfile,newfile,true);
+									// The replacement is applied to the copy in the target folder,
+									// not to the source file, and only once the copy is made.
+									if( !replaceTextInFile(newfile) )
+										errored = true;
 								}
 								catch( Exception )
 								{
@@ -131,9 +135,6 @@ namespace FileUtils
 									MessageBox.Show(this,"Failed to copy " + oldfile,"FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 									Application.DoEvents();
 								}
-								// The replacement is applied to the copy in the target folder, not
-								// to the source file.
-								replaceTextInFile(newfile);
 
 							}
 							statusBar1.Text = "Copying and editing files... (" + (100 * x / replaceArrayList.Count) + "% done)";
@@ -153,7 +154,8 @@ namespace FileUtils
 								
 						// Overwrites the listed file itself; only the first pass keeps an unedited
 						// copy.
-						replaceTextInFile(oldfile);
+						if( !replaceTextInFile(oldfile) )
+							errored = true;
 						statusBar1.Text = "Editing files... (" + (100 * x / replaceArrayList.Count) + "% done)";
 						Application.DoEvents();
 					}
@@ -173,9 +175,9 @@ namespace FileUtils
 		/// <summary>
 		/// Applies every rule in replaceRuleArrayList to one file, in list order, so each rule
 		/// works on the output of the rules before it. Any failure while loading or saving is
-		/// reported in a message box and does not end the caller's loop.
+		/// reported in a message box and does not end the caller's loop; it returns false then.
 		/// </summary>
-		private void replaceTextInFile(string file)
+		private bool replaceTextInFile(string file)
 		{
 			try
 			{
@@ -187,8 +189,9 @@ namespace FileUtils
 				for( int i=0; i<replaceRuleArrayList.Count; i++ )
 				{
 					r = (ReplRule)replaceRuleArrayList[i];
+					// An empty search string matches nothing, in both branches.
 					if( r.casesensitive )
-						temp = temp.Replace(r.olds,r.news);
+						temp = r.olds.Length > 0 ? temp.Replace(r.olds,r.news) : temp;
 					else
 					{
 						int rpin=-1;
@@ -213,7 +216,9 @@ namespace FileUtils
 			catch(Exception e)
 			{
 				MessageBox.Show(this,e.Message + "\n" + e.StackTrace,"FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+				return false;
 			}
+			return true;
 
 		}
 
@@ -598,9 +603,17 @@ namespace FileUtils
 						string oldfile;
 						oldfile = fi.FullName;
 								
-						// Swapping in place has no handler here, so an exception from swap leaves
-						// this method.
-						swap(oldfile);
+						// A file that fails to swap in place is reported and the loop goes on.
+						try
+						{
+							swap(oldfile);
+						}
+						catch( Exception )
+						{
+							errored = true;
+							MessageBox.Show(this,"Failed to swap " + oldfile,"FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+							Application.DoEvents();
+						}
 						statusBar1.Text = "Swapping files... (" + (100 * x / byteswapArrayList.Count) + "% done)";
 						Application.DoEvents();
 					}

@@ -322,9 +322,18 @@ namespace FileUtils
                         copyQuestion = true;
                         currFile = (FileInfo)lfArrayList[i];
                         oldFileName = currFile.FullName;
-                        // This converts the original file in place. It has no try/catch, so an I/O
-                        // error here is not caught by this handler.
-                        this.lfConvert(oldFileName, listLF.Items[i].SubItems[1].Text, listLF.Items[i].SubItems[2].Text);
+                        // This converts the original file in place. A file that fails is reported
+                        // and the loop goes on with the next one.
+                        try
+                        {
+                            this.lfConvert(oldFileName, listLF.Items[i].SubItems[1].Text, listLF.Items[i].SubItems[2].Text);
+                        }
+                        catch (Exception)
+                        {
+                            rand = true;
+                            MessageBox.Show(this, "Failed to convert " + oldFileName, "FileUtils", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            Application.DoEvents();
+                        }
                         statusBar1.Text = "Converting files... (" + (100 * i / (this.lfArrayList.Count)).ToString() + "% done)";
                         Application.DoEvents();
                     }
@@ -767,7 +776,16 @@ namespace FileUtils
         private void compareBinary()
         {
             FileStream fsa = new FileStream(this.fileA.FullName, FileMode.Open, FileAccess.Read);
-            FileStream fsb = new FileStream(this.fileB.FullName, FileMode.Open, FileAccess.Read);
+            FileStream fsb;
+            try
+            {
+                fsb = new FileStream(this.fileB.FullName, FileMode.Open, FileAccess.Read);
+            }
+            catch (Exception)
+            {
+                fsa.Close();
+                throw;
+            }
 
             // Only the common prefix is compared; whether the lengths differ is reported
             // separately afterward.

@@ -316,8 +316,14 @@ namespace FileUtils
                 hexBytes=new byte[fileStream.Length];
                 // Read is given the whole length in one call; the int cast limits this to files
                 // under 2 GB.
-                fileStream.Read(hexBytes, 0, (int)fileStream.Length);
-                fileStream.Close();
+                try
+                {
+                    fileStream.Read(hexBytes, 0, (int)fileStream.Length);
+                }
+                finally
+                {
+                    fileStream.Close();
+                }
                 hexScroll.Enabled=true;
                 hexScroll.Value=0;
                 // Maximum is the last row index. A 35-byte file gives 2, so rows 0..2 can be
@@ -497,6 +503,7 @@ namespace FileUtils
             mnuHexActionInsertByte.Enabled=false;
             mnuHexActionInsertBytes.Enabled=false;
             mnuHexActionMark.Enabled=false;
+            mnuHexActionUnmarkOne.Enabled=false;
             for(int i=0;i<hexBoxes.Length;i++)
             {
                 if(hexBoxes[i].Focused)
@@ -774,9 +781,12 @@ namespace FileUtils
                 // time.
                 if(box.SelectionLength!=1) box.Select(box.SelectionStart,1);
                 int j=box.SelectionStart;
+                // A caret after the 16th character has no byte of this row under it.
+                if(j>15) return;
                 TextBox hexBox=hexBoxes[(nb*16)+j];
-                // Typing past the end of the data does nothing; the text column never appends.
-                if((16*hexScroll.Value+16*nb+j)>=hexBytes.Length) return;
+                // Typing before a file is opened, or past the end of the data, does nothing; the
+                // text column never appends.
+                if(hexBytes==null || (16*hexScroll.Value+16*nb+j)>=hexBytes.Length) return;
                 hexBytes[(16*hexScroll.Value)+(16*nb)+j]=Convert.ToByte(e.KeyChar);
                 hexBox.Text=toHex(Convert.ToByte(e.KeyChar), 2);
                 if(!Char.IsControl(e.KeyChar))

@@ -427,7 +427,7 @@ namespace FileUtils
 				return null;
 			}
 
-			for(int ii=0;ii<size;ii++) 
+			for(long ii=0;ii<size;ii++) 
 			{
 				segments[curseg]++;
 				curseg++;
@@ -448,6 +448,7 @@ namespace FileUtils
 
 		private void btnPreview_Click(object sender, System.EventArgs e)
 		{
+			this.listSplit.Items.Clear();
 			if(this.radioSegCount.Checked)
 			{
 				int count = 0;
@@ -599,15 +600,15 @@ namespace FileUtils
 		}
 
 		/// <summary>
-		/// The buffer is sized to the largest segment, so one allocation can hold any single part.
-		/// With very large parts, this can be most of the file.
+		/// The buffer is sized to the largest segment, but to no more than 3,000,000 bytes, as in
+		/// merging; a larger part is copied through it in pieces.
 		/// </summary>
 		private byte[] genBuffer(long[] segs)
 		{
 			long[] cop = new long[segs.Length];
 			Array.Copy(segs,0,cop,0,segs.Length);
 			Array.Sort(cop);
-			byte[] t = new byte[cop[cop.Length-1]];
+			byte[] t = new byte[Math.Min(cop[cop.Length-1],3000000)];
 			return t;
 		}
 
@@ -616,8 +617,8 @@ namespace FileUtils
 			bool error = false;
 			this.statusBar1.Text = "Splitting file...";
 			Application.DoEvents();
-			FileStream infile;
-			FileStream outfile;
+			FileStream infile = null;
+			FileStream outfile = null;
 			long totsize = 0;
 			byte[] buffer = genBuffer(segments);
 			try
@@ -629,9 +630,13 @@ namespace FileUtils
 					// zero-padded number. For example, with 12 parts you get name_01 through
 					// name_12.
 					outfile = new FileStream(filename+"_"+getInt(ii+1,segments.Length), FileMode.Create, FileAccess.Write);
-					infile.Read(buffer,0,(int)segments[ii]);
-					totsize += (int)segments[ii];
-					outfile.Write(buffer,0,(int)segments[ii]);
+					for(long left=segments[ii];left>0;left-=buffer.Length)
+					{
+						int n = (int)Math.Min(left,buffer.Length);
+						infile.Read(buffer,0,n);
+						outfile.Write(buffer,0,n);
+					}
+					totsize += segments[ii];
 					outfile.Flush();
 					outfile.Close();
 					this.statusBar1.Text = "Splitting file... (" + ((100*totsize)/infile.Length).ToString() + "% done)";
@@ -641,6 +646,10 @@ namespace FileUtils
 			catch
 			{
 				error = true;
+				if(outfile != null)
+					outfile.Close();
+				if(infile != null)
+					infile.Close();
 			}
 			if(!error)
 			{

@@ -88,6 +88,8 @@ namespace FileUtils.Tests
 		[Fact]
 		public void HexEditorOpensEditsAndSaves()
 		{
+			using(Form1 empty = Ui.Start())
+				Type(Ui.Get<TextBox[]>(empty, "textBoxes")[0], 'Z');
 			byte[] data = new byte[20];
 			for(int i = 0; i < 20; i++)
 				data[i] = (byte)(0x30 + i);
@@ -97,6 +99,8 @@ namespace FileUtils.Tests
 				Assert.Equal("", Ui.Get<TextBox[]>(form, "indexBoxes")[2].Text);
 				Assert.Equal("31", Box(form, 1).Text);
 				Assert.Equal("", Box(form, 20).Text);
+				Ui.Get<TextBox[]>(form, "textBoxes")[0].Select(16, 0);
+				Type(Ui.Get<TextBox[]>(form, "textBoxes")[0], 'Z');
 				Assert.Equal("0123456789:;<=>?", Ui.Get<TextBox[]>(form, "textBoxes")[0].Text);
 				Focus(form, 1);
 				Type(Box(form, 1), '4');
@@ -219,6 +223,7 @@ namespace FileUtils.Tests
 			Assert.Equal(new byte[] { 0xA3, 0x0F }, Pattern("radioHex", "txtHex", "A3F", false));
 			Assert.Equal(new byte[] { 65, 66 }, Pattern("radioChar", "txtChar", "AB", false));
 			Assert.Null(Pattern("radioHex", "txtHex", "2G", true));
+			Assert.Null(Pattern("radioHex", "txtHex", "30\u00A031", true));
 			Assert.Null(Pattern("radioDec", "txtDec", "300", true));
 		}
 	}

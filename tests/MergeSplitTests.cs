@@ -94,6 +94,7 @@ namespace FileUtils.Tests
 					Assert.Equal(new long[] { 10 }, (long[])Ui.Call(form, "calcSegmentsFromSize", 10L, 10L));
 					Assert.Null(Ui.Call(form, "calcSegmentsFromCount", 1, 10L));
 					Assert.Equal(new long[] { 4, 3, 3 }, (long[])Ui.Call(form, "calcSegmentsFromCount", 3, 10L));
+					Assert.Equal(new long[] { 1073741830, 1073741830 }, (long[])Ui.Call(form, "calcSegmentsFromCount", 2, 2147483660L));
 				}, Ui.Press(DialogResult.OK), Ui.Press(DialogResult.OK), Ui.Press(DialogResult.OK));
 				Assert.Equal(new[] { "Segment size must be less than file size!", "Segment size must be greater than 0", "Segment count must be greater than 1" }, Ui.Messages.ToArray());
 				Assert.Equal("007", Ui.Call(form, "getInt", 7, 120));

@@ -40,6 +40,14 @@ namespace FileUtils.Tests
 				Assert.Equal(new byte[] { 2, 1, 4, 3 }, File.ReadAllBytes(Path.Combine(d, "even.bin")));
 				Assert.Equal(new byte[] { 2, 1, 4, 3, 5 }, File.ReadAllBytes(Path.Combine(d, "odd.bin")));
 			}
+			using(Form1 form = Ui.Start())
+			{
+				Ui.Answering(Ui.Get<MenuItem>(form, "mnuByteSwapActionAdd").PerformClick, Ui.Files(odd, even));
+				using(new FileStream(odd, FileMode.Open, FileAccess.Read, FileShare.None))
+					Ui.Answering(Ui.Get<MenuItem>(form, "mnuByteSwapActionSwap").PerformClick, Ui.Copying(null, null, true), Ui.Press(DialogResult.OK), Ui.Press(DialogResult.OK));
+				Assert.Equal(new[] { "Failed to swap " + odd, "There were errors while byteswapping files" }, Ui.Messages.ToArray());
+			}
+			Assert.Equal(new byte[] { 1, 2, 3, 4 }, File.ReadAllBytes(even));
 		}
 
 		[Fact]
@@ -77,6 +85,15 @@ namespace FileUtils.Tests
 				Assert.Equal(converted[i], Read(news, names[i]));
 				Assert.Equal(converted[i], Read(dir, names[i]));
 			}
+			using(Form1 form = Ui.Start())
+			{
+				Ui.Answering(Ui.Get<MenuItem>(form, "mnuLFActionAdd").PerformClick, Ui.Files(paths[0], paths[1]));
+				Ui.Get<ComboBox>(form, "comboLFGlobalTo").SelectedIndex = 2;
+				using(new FileStream(paths[0], FileMode.Open, FileAccess.Read, FileShare.None))
+					Ui.Answering(Ui.Get<MenuItem>(form, "mnuLFActionConvert").PerformClick, Ui.Copying(null, null, true), Ui.Press(DialogResult.OK), Ui.Press(DialogResult.OK));
+				Assert.Equal(new[] { "Failed to convert " + paths[0], "There were errors while converting files" }, Ui.Messages.ToArray());
+			}
+			Assert.Equal("a\rb\r", Read(dir, names[1]));
 		}
 
 		[Fact]
