@@ -25,7 +25,7 @@ namespace FileUtils
 
                 string[] items = new string[3];
                 FileInfo fi = null;
-                Icon icons = null;
+                Icon icon = null;
                 ListViewItem lvi = null;
                 string[] files = Directory.GetFiles(toOpen, filter);
                 // Only this handler stops when there are no matches; the handler that includes
@@ -38,8 +38,8 @@ namespace FileUtils
 
                 foreach (string s in files)
                 {
-                    icons = ExtractIcon.GetIcon(s, true);
-                    ilLf.Images.Add(icons);
+                    icon = ExtractIcon.GetIcon(s, true);
+                    ilLf.Images.Add(icon);
                     fi = new FileInfo(s);
                     lfArrayList.Add(fi);
 
@@ -77,15 +77,15 @@ namespace FileUtils
 
                 string[] items = new string[3];
                 FileInfo fi = null;
-                Icon icons = null;
+                Icon icon = null;
                 ListViewItem lvi = null;
                 string[] files = Directory.GetFiles(toOpen, filter);
                 string[] subDirs = Directory.GetDirectories(toOpen);
 
                 foreach (string s in files)
                 {
-                    icons = ExtractIcon.GetIcon(s, true);
-                    ilLf.Images.Add(icons);
+                    icon = ExtractIcon.GetIcon(s, true);
+                    ilLf.Images.Add(icon);
                     fi = new FileInfo(s);
                     lfArrayList.Add(fi);
 
@@ -120,9 +120,9 @@ namespace FileUtils
                 // position, so each removal has to hit both lists at the same index.
                 for (int i = (listLF.SelectedIndices.Count - 1); i >= 0; i--)
                 {
-                    int lvi = listLF.SelectedItems[i].Index;
-                    listLF.Items.RemoveAt(lvi);
-                    lfArrayList.RemoveAt(lvi);
+                    int index = listLF.SelectedItems[i].Index;
+                    listLF.Items.RemoveAt(index);
+                    lfArrayList.RemoveAt(index);
                 }
 				
                 if (listLF.SelectedIndices.Count > 0)
@@ -164,7 +164,7 @@ namespace FileUtils
         
         private void mnuLFActionConvert_Click(object sender, System.EventArgs e)
         {
-            bool rand = false;
+            bool errored = false;
 
             //If there are no files
             if (this.lfArrayList.Count == 0)
@@ -193,7 +193,7 @@ namespace FileUtils
             }
 
             //Proceed
-            bool copyQuestion = true;
+            bool doCopy = true;
             bool skipCopy = false;
             FileInfo currFile = null;
             string oldFileName = "";
@@ -221,17 +221,17 @@ namespace FileUtils
                         {
                             // Reset for each file so a "No" answer for one file does not stop the
                             // copy of the next.
-                            copyQuestion = true;
+                            doCopy = true;
                             currFile = (FileInfo)lfArrayList[i];
                             oldFileName = currFile.FullName;
                             newFileName = raf.copyOldDir + "\\" + currFile.Name;
                             if (File.Exists(newFileName))
                             {
-                                copyQuestion = false;
+                                doCopy = false;
                                 DialogResult dr = MessageBox.Show(this, "File: " + newFileName + " already exists.\nReplace?", "FileUtils", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                                 Application.DoEvents();
                                 if (dr == DialogResult.Yes)
-                                    copyQuestion = true;
+                                    doCopy = true;
                                 else if (dr == DialogResult.Cancel)
                                 {
                                     // Cancel abandons the whole operation, including any later
@@ -239,7 +239,7 @@ namespace FileUtils
                                     return;
                                 }
                             }
-                            if (copyQuestion)
+                            if (doCopy)
                             {
                                 try
                                 {
@@ -247,7 +247,7 @@ namespace FileUtils
                                 }
                                 catch (Exception)
                                 {
-                                    rand = true;
+                                    errored = true;
                                     MessageBox.Show(this, "Failed to copy " + oldFileName, "FileUtils", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     Application.DoEvents();
                                 }
@@ -274,23 +274,23 @@ namespace FileUtils
                         statusBar1.Text = "Swapping and copying files...";
                         for (int i = 0; i < this.lfArrayList.Count; i++)
                         {
-                            copyQuestion = true;
+                            doCopy = true;
                             currFile = (FileInfo)lfArrayList[i];
                             oldFileName = currFile.FullName;
                             newFileName = raf.copyNewDir + "\\" + currFile.Name;
                             if (File.Exists(newFileName))
                             {
-                                copyQuestion = false;
+                                doCopy = false;
                                 DialogResult dr = MessageBox.Show(this, "File: " + newFileName + " already exists.\nReplace?", "FileUtils", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                                 Application.DoEvents();
                                 if (dr == DialogResult.Yes)
-                                    copyQuestion = true;
+                                    doCopy = true;
                                 else if (dr == DialogResult.Cancel)
                                 {
                                     return;
                                 }
                             }
-                            if (copyQuestion)
+                            if (doCopy)
                             {
                                 try
                                 {
@@ -303,7 +303,7 @@ namespace FileUtils
                                 {
                                     // A failure during either the copy or the conversion ends up
                                     // here, but the message only mentions copying.
-                                    rand = true;
+                                    errored = true;
                                     MessageBox.Show(this, "Failed to copy " + oldFileName, "FileUtils", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     Application.DoEvents();
                                 }
@@ -319,7 +319,7 @@ namespace FileUtils
                     statusBar1.Text = "Converting files...";
                     for (int i = 0; i < this.lfArrayList.Count; i++)
                     {
-                        copyQuestion = true;
+                        doCopy = true;
                         currFile = (FileInfo)lfArrayList[i];
                         oldFileName = currFile.FullName;
                         // This converts the original file in place. A file that fails is reported
@@ -330,7 +330,7 @@ namespace FileUtils
                         }
                         catch (Exception)
                         {
-                            rand = true;
+                            errored = true;
                             MessageBox.Show(this, "Failed to convert " + oldFileName, "FileUtils", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             Application.DoEvents();
                         }
@@ -339,7 +339,7 @@ namespace FileUtils
                     }
                 }
                 statusBar1.Text = "Converting files... (100% done)";
-                if (!rand)
+                if (!errored)
                     MessageBox.Show("Files copied/converted successfully!", "FileUtils", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else
                     MessageBox.Show("There were errors while converting files", "FileUtils", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -44,12 +44,12 @@ namespace FileUtils
 					// SelectedItems and SelectedIndices list items in ascending index order, so
 					// walking them from the end removes higher indices first. Removing a lower
 					// index first would shift the later ones down, and the wrong entries would go.
-					int I = this.listMerge.SelectedItems[ii].Index;
-					this.listMerge.Items.RemoveAt(I);
+					int index = this.listMerge.SelectedItems[ii].Index;
+					this.listMerge.Items.RemoveAt(index);
 					// mergeArrayList must stay index-aligned with listMerge.Items. Every add,
 					// remove and reorder has to touch both at the same position, or merging will
 					// use a different file order than the one shown.
-					this.mergeArrayList.RemoveAt(I);
+					this.mergeArrayList.RemoveAt(index);
 				}
 				if(this.listMerge.SelectedIndices.Count > 0)
 				{

@@ -238,7 +238,7 @@ namespace FileUtils
 			// The preview runs before anything is checked, so currNewName on every RenFile
 			// reflects the current options when the copy and rename loops read it.
 			mnuRenameActionPreview.PerformClick();   // FORCE A PREVIEW BEFORE RENAMING
-			bool allOK = false;
+			bool errored = false;
 			if (renameArrayList.Count == 0)
 			{
 				MessageBox.Show(this,"There are no files to rename","FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
@@ -296,10 +296,7 @@ namespace FileUtils
 								}
 								catch(Exception er1)
 								{
-									// allOK is set to true on failure, so it means "an error
-									// happened"; the summary message after the loops reads it that
-									// way.
-									allOK = true;
+									errored = true;
 									MessageBox.Show(this,"Failed to copy " + sourcePath,"FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 									Application.DoEvents();
 								}
@@ -363,7 +360,7 @@ namespace FileUtils
 								}
 								catch(Exception er2)
 								{
-									allOK = true;
+									errored = true;
 									MessageBox.Show(this,"Failed to copy " + sourcePath,"FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 									Application.DoEvents();
 								}
@@ -418,7 +415,7 @@ namespace FileUtils
 							}	
 							catch(Exception er3)
 							{
-								allOK = true;
+								errored = true;
 								MessageBox.Show(this,"Failed to rename " + sourcePath,"FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 								Application.DoEvents();
 							}
@@ -431,7 +428,7 @@ namespace FileUtils
 				
 				statusBar1.Text = "Renaming files... (100% done)";
 
-				if (!allOK)
+				if (!errored)
 				{
 					MessageBox.Show("Files copied/renamed successfully!","FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				}

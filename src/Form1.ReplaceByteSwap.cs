@@ -25,7 +25,7 @@ namespace FileUtils
 				MessageBox.Show(this,"There are no files to replace text in","FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 				return;
 			}
-			bool dy = true;
+			bool doCopy = true;
 			bool skip=false;
 				
 			RenameActionForm raf = new RenameActionForm(true,false,false);
@@ -45,7 +45,7 @@ namespace FileUtils
 						{
 							// Reset for each file so an earlier "No" on an overwrite prompt does
 							// not carry over to the next file.
-							dy = true;
+							doCopy = true;
 							FileInfo fi = (FileInfo)replaceArrayList[x];
 							string oldfile,newfile;
 							oldfile = fi.FullName;
@@ -56,17 +56,17 @@ namespace FileUtils
 									
 							if( File.Exists(newfile) ) 
 							{
-								dy = false;
+								doCopy = false;
 								DialogResult t = MessageBox.Show(this,"File: " + newfile + " already exists.\nReplace?","FileUtils",MessageBoxButtons.YesNoCancel,MessageBoxIcon.Question);
 								// Lets the form repaint after the modal box closes, before the
 								// long copy loop goes on.
 								Application.DoEvents();
 								if( t == DialogResult.Yes )
-									dy = true;
+									doCopy = true;
 								else if( t == DialogResult.Cancel )
 									return;
 							}
-							if( dy == true )
+							if( doCopy == true )
 							{
 								try
 								{
@@ -103,7 +103,7 @@ namespace FileUtils
 						statusBar1.Text="Copying and editing files...";
 						for( int x=0; x<replaceArrayList.Count; x++ )
 						{
-							dy = true;
+							doCopy = true;
 							FileInfo fi = (FileInfo)replaceArrayList[x];
 							string oldfile,newfile;
 							oldfile = fi.FullName;
@@ -111,15 +111,15 @@ namespace FileUtils
 									
 							if( File.Exists(newfile) ) 
 							{
-								dy = false;
+								doCopy = false;
 								DialogResult t = MessageBox.Show(this,"File: " + newfile + " already exists.\nReplace?","FileUtils",MessageBoxButtons.YesNoCancel,MessageBoxIcon.Question);
 								Application.DoEvents();
 								if( t == DialogResult.Yes )
-									dy = true;
+									doCopy = true;
 								else if( t == DialogResult.Cancel )
 									return;
 							}
-							if( dy == true )
+							if( doCopy == true )
 							{
 								try
 								{
@@ -147,7 +147,7 @@ namespace FileUtils
 					statusBar1.Text="Editing files...";
 					for( int x=0; x<replaceArrayList.Count; x++ )
 					{
-						dy = true;
+						doCopy = true;
 						FileInfo fi = (FileInfo)replaceArrayList[x];
 						string oldfile;
 						oldfile = fi.FullName;
@@ -194,20 +194,20 @@ namespace FileUtils
 						temp = r.olds.Length > 0 ? temp.Replace(r.olds,r.news) : temp;
 					else
 					{
-						int rpin=-1;
+						int matchPos=-1;
 						int start=0;
 						// The Length check stops an endless loop on an empty search string, since
 						// IndexOf finds an empty string at every position. The match is found on a
 						// lower-cased copy, but the cut is made in the real text, so text outside
 						// the matches keeps its case.
-						while( r.olds.Length > 0 && (rpin = temp.ToString().ToLower().IndexOf(r.olds.ToLower(),start))>-1 )
+						while( r.olds.Length > 0 && (matchPos = temp.ToString().ToLower().IndexOf(r.olds.ToLower(),start))>-1 )
 						{
-							temp = new StringBuilder(temp.ToString().Substring(0,rpin) + r.news + temp.ToString().Substring(rpin+r.olds.Length));
+							temp = new StringBuilder(temp.ToString().Substring(0,matchPos) + r.news + temp.ToString().Substring(matchPos+r.olds.Length));
 							// Scanning resumes after the inserted text, so a replacement that
 							// contains the search text is not matched again. For example, with
 							// "ab" replaced by "xaby" on "AB", the result is "xaby", the scan
 							// restarts at index 4 and ends.
-							start = rpin + r.news.Length;
+							start = matchPos + r.news.Length;
 						}
 					}
 				}
@@ -488,7 +488,7 @@ namespace FileUtils
 				MessageBox.Show(this,"There are no files to byteswap","FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 				return;
 			}
-			bool dy = true;
+			bool doCopy = true;
 			bool skip=false;
 				
 			RenameActionForm raf = new RenameActionForm(false,true,false);
@@ -506,7 +506,7 @@ namespace FileUtils
 						statusBar1.Text="Copying original files...";
 						for( int x=0; x<byteswapArrayList.Count; x++ )
 						{
-							dy = true;
+							doCopy = true;
 							FileInfo fi = (FileInfo)byteswapArrayList[x];
 							string oldfile,newfile;
 							oldfile = fi.FullName;
@@ -514,15 +514,15 @@ namespace FileUtils
 									
 							if( File.Exists(newfile) ) 
 							{
-								dy = false;
+								doCopy = false;
 								DialogResult t = MessageBox.Show(this,"File: " + newfile + " already exists.\nReplace?","FileUtils",MessageBoxButtons.YesNoCancel,MessageBoxIcon.Question);
 								Application.DoEvents();
 								if( t == DialogResult.Yes )
-									dy = true;
+									doCopy = true;
 								else if( t == DialogResult.Cancel )
 									return;
 							}
-							if( dy == true )
+							if( doCopy == true )
 							{
 								try
 								{
@@ -555,7 +555,7 @@ namespace FileUtils
 						statusBar1.Text="Swapping and copying files...";
 						for( int x=0; x<byteswapArrayList.Count; x++ )
 						{
-							dy = true;
+							doCopy = true;
 							FileInfo fi = (FileInfo)byteswapArrayList[x];
 							string oldfile,newfile;
 							oldfile = fi.FullName;
@@ -563,15 +563,15 @@ namespace FileUtils
 									
 							if( File.Exists(newfile) ) 
 							{
-								dy = false;
+								doCopy = false;
 								DialogResult t = MessageBox.Show(this,"File: " + newfile + " already exists.\nReplace?","FileUtils",MessageBoxButtons.YesNoCancel,MessageBoxIcon.Question);
 								Application.DoEvents();
 								if( t == DialogResult.Yes )
-									dy = true;
+									doCopy = true;
 								else if( t == DialogResult.Cancel )
 									return;
 							}
-							if( dy == true )
+							if( doCopy == true )
 							{
 								try
 								{
@@ -598,7 +598,7 @@ namespace FileUtils
 					statusBar1.Text="Swapping files...";
 					for( int x=0; x<byteswapArrayList.Count; x++ )
 					{
-						dy = true;
+						doCopy = true;
 						FileInfo fi = (FileInfo)byteswapArrayList[x];
 						string oldfile;
 						oldfile = fi.FullName;

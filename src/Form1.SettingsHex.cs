@@ -131,7 +131,7 @@ namespace FileUtils
             offset=hexScroll.Value;
             // Width of the offset column: the hex digit count of the file length. A 0x1A3F-byte
             // file gives 4 digits.
-            int nbContextNeeded=hexBytes.Length.ToString("X").Length;
+            int offsetDigits=hexBytes.Length.ToString("X").Length;
             for(i=0;i<50;i++)
             {
                 textRow="";
@@ -141,7 +141,7 @@ namespace FileUtils
                 {
                     // Rows are 16 bytes wide and the scrollbar value is a row index, so row i
                     // starts at byte 16*offset+16*i.
-                    indexBoxes[i].Text=toHex((16*offset)+(16*i), nbContextNeeded);
+                    indexBoxes[i].Text=toHex((16*offset)+(16*i), offsetDigits);
                 } 
                 else 
                 {
@@ -233,7 +233,7 @@ namespace FileUtils
             // space, so a 400-pixel panel gives ((400-20)/19)*16-1 = 319, the last cell of row 19.
             int byteBottom=((panel13.Height-20)/19)*16-1;
 
-            bool first=false;
+            bool accepted=false;
             // Empty cells lie past the end of the data and have no byte to edit.
             if(box.Text.Length<2) return;
             // A keystroke always overwrites exactly one hex digit, so a selection of none or both
@@ -243,28 +243,28 @@ namespace FileUtils
 
             if(box.SelectionStart==0)
             {
-                if(Char.IsNumber(e.KeyChar)) {first=true;box.SelectedText=e.KeyChar.ToString();}
-                else if(e.KeyChar.Equals('a') || e.KeyChar.Equals('A')) {first=true;box.SelectedText="A";}
-                else if(e.KeyChar.Equals('b') || e.KeyChar.Equals('B')) {first=true;box.SelectedText="B";}
-                else if(e.KeyChar.Equals('c') || e.KeyChar.Equals('C')) {first=true;box.SelectedText="C";}
-                else if(e.KeyChar.Equals('d') || e.KeyChar.Equals('D')) {first=true;box.SelectedText="D";}
-                else if(e.KeyChar.Equals('e') || e.KeyChar.Equals('E')) {first=true;box.SelectedText="E";}
-                else if(e.KeyChar.Equals('f') || e.KeyChar.Equals('F')) {first=true;box.SelectedText="F";}
+                if(Char.IsNumber(e.KeyChar)) {accepted=true;box.SelectedText=e.KeyChar.ToString();}
+                else if(e.KeyChar.Equals('a') || e.KeyChar.Equals('A')) {accepted=true;box.SelectedText="A";}
+                else if(e.KeyChar.Equals('b') || e.KeyChar.Equals('B')) {accepted=true;box.SelectedText="B";}
+                else if(e.KeyChar.Equals('c') || e.KeyChar.Equals('C')) {accepted=true;box.SelectedText="C";}
+                else if(e.KeyChar.Equals('d') || e.KeyChar.Equals('D')) {accepted=true;box.SelectedText="D";}
+                else if(e.KeyChar.Equals('e') || e.KeyChar.Equals('E')) {accepted=true;box.SelectedText="E";}
+                else if(e.KeyChar.Equals('f') || e.KeyChar.Equals('F')) {accepted=true;box.SelectedText="F";}
                 // After the high digit is typed, the caret moves to the low digit of the same
                 // byte.
-                if(first) box.Select(1,1);
+                if(accepted) box.Select(1,1);
             }
             else
             {
-                if(Char.IsNumber(e.KeyChar)) {first=true;box.SelectedText=e.KeyChar.ToString();}
-                else if(e.KeyChar.Equals('a') || e.KeyChar.Equals('A')) {first=true;box.SelectedText="A";}
-                else if(e.KeyChar.Equals('b') || e.KeyChar.Equals('B')) {first=true;box.SelectedText="B";}
-                else if(e.KeyChar.Equals('c') || e.KeyChar.Equals('C')) {first=true;box.SelectedText="C";}
-                else if(e.KeyChar.Equals('d') || e.KeyChar.Equals('D')) {first=true;box.SelectedText="D";}
-                else if(e.KeyChar.Equals('e') || e.KeyChar.Equals('E')) {first=true;box.SelectedText="E";}
-                else if(e.KeyChar.Equals('f') || e.KeyChar.Equals('F')) {first=true;box.SelectedText="F";}
+                if(Char.IsNumber(e.KeyChar)) {accepted=true;box.SelectedText=e.KeyChar.ToString();}
+                else if(e.KeyChar.Equals('a') || e.KeyChar.Equals('A')) {accepted=true;box.SelectedText="A";}
+                else if(e.KeyChar.Equals('b') || e.KeyChar.Equals('B')) {accepted=true;box.SelectedText="B";}
+                else if(e.KeyChar.Equals('c') || e.KeyChar.Equals('C')) {accepted=true;box.SelectedText="C";}
+                else if(e.KeyChar.Equals('d') || e.KeyChar.Equals('D')) {accepted=true;box.SelectedText="D";}
+                else if(e.KeyChar.Equals('e') || e.KeyChar.Equals('E')) {accepted=true;box.SelectedText="E";}
+                else if(e.KeyChar.Equals('f') || e.KeyChar.Equals('F')) {accepted=true;box.SelectedText="F";}
 
-                if(first)
+                if(accepted)
                 {
                     // Typing the low digit moves focus to the next byte's box, skipping controls
                     // that are not tab stops.
@@ -419,19 +419,19 @@ namespace FileUtils
             for(int i=hexSearchStart;i<hexBytes.Length;i++)
             {
                 // A match is tested only where the first byte agrees. A pattern that runs past the
-                // end of the buffer counts as a mismatch; found2 means mismatch.
+                // end of the buffer counts as a mismatch.
                 if(hexBytes[i]==hexSearchBytes[0])
                 {
-                    bool found2=false;
+                    bool mismatch=false;
                     for(int j=1;j<hexSearchBytes.Length;j++)
                     {
                         if(i+j>=hexBytes.Length || hexBytes[i+j]!=hexSearchBytes[j])
                         {
-                            found2=true;
+                            mismatch=true;
                             break;
                         }
                     }
-                    if(!found2)
+                    if(!mismatch)
                     {
                         hexSearchStart=i+hexSearchBytes.Length;
                         int newOffset=i/16;
@@ -767,7 +767,7 @@ namespace FileUtils
             {
                 TextBox box=(TextBox)sender;
                 // The bottom visible row index, in rows not bytes, e.g. (400-20)/19-1 = 19.
-                int byteBottom=((panel13.Height-20)/19)-1;
+                int bottomRow=((panel13.Height-20)/19)-1;
                 int nb=-1;
                 for(int i=0;i<50;i++)
                 {
@@ -798,7 +798,7 @@ namespace FileUtils
                 // text box.
                 if(box.SelectionStart==16)
                 {
-                    if(nb==byteBottom)
+                    if(nb==bottomRow)
                     {
                         hexScroll.Value=hexScroll.Value+1;
                         drawHex();

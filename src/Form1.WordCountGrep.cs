@@ -35,19 +35,18 @@ namespace FileUtils
                     // only when that byte matches.
                     if (hexBytes[k] == pattern[0])
                     {
-                        bool equal = false;
+                        bool mismatch = false;
                         for (int i=1; i < pattern.Length; i++)
                         {
                             // A pattern that would run past the end of the buffer counts as a
-                            // mismatch. In this loop the flag is set on a mismatch, so false
-                            // afterwards means every byte matched.
+                            // mismatch.
                             if (((k+i) >= hexBytes.Length) || (hexBytes[k+i] !=pattern[i]))
                             {
-                                equal = true;
+                                mismatch = true;
                                 break;
                             }
                         }
-                        if (equal == false) //om alla bytes i pattern finns i hexBytes markera dessa
+                        if (mismatch == false) //om alla bytes i pattern finns i hexBytes markera dessa
                         {
                             for (int j=0; j < pattern.Length; j++)
                             {
