@@ -187,8 +187,7 @@ namespace FileUtils
             }
             if (missingLF)
             {
-                DialogResult res = MessageBox.Show(this, "There are files without conversion rules in file set, these will not be converted.\nContinue?", "FileUtils", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                if (res == DialogResult.Cancel)
+                if (MessageBox.Show(this, "There are files without conversion rules in file set, these will not be converted.\nContinue?", "FileUtils", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                     return;
             }
 

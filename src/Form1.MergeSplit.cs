@@ -121,15 +121,13 @@ namespace FileUtils
 			}
 			FileStream outfile = new FileStream(outname,FileMode.Create,FileAccess.Write);
 			FileStream infile = null;
-			long fsize = 0;
 			long rem = 0;
 			long totsize = 0;
 			for(int ii=0;ii<this.mergeArrayList.Count;ii++)
 			{
 				tempInfo = (FileInfo)this.mergeArrayList[ii];
 				infile = new FileStream(tempInfo.FullName,FileMode.Open,FileAccess.Read);
-				fsize = infile.Length;
-				rem = fsize;
+				rem = infile.Length;
 				// The 3,000,000-byte buffer caps memory use per pass no matter how big the input
 				// is. For example, an 8,000,000-byte file takes two full passes and a final
 				// 2,000,000-byte pass.
@@ -461,8 +459,7 @@ namespace FileUtils
 					MessageBox.Show(this,"'"+this.txtSegCount.Text+"' is not a valid number","FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 					return;
 				}
-				long size = this.splitFile.Length;
-				long[] segments = calcSegmentsFromCount(count,size);
+				long[] segments = calcSegmentsFromCount(count,this.splitFile.Length);
 				if(segments != null)
 				{
 					this.lblSegmentCount.Text = segments.Length.ToString();
@@ -508,8 +505,7 @@ namespace FileUtils
 					MessageBox.Show(this,"'"+this.txtSegSize.Text+"' is not a valid number","FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 					return;
 				}
-				long fsize = this.splitFile.Length;
-				long[] segments = calcSegmentsFromSize(ssize,fsize);
+				long[] segments = calcSegmentsFromSize(ssize,this.splitFile.Length);
 				if(segments != null)
 				{
 					this.lblSegmentCount.Text = segments.Length.ToString();
@@ -608,8 +604,7 @@ namespace FileUtils
 			long[] cop = new long[segs.Length];
 			Array.Copy(segs,0,cop,0,segs.Length);
 			Array.Sort(cop);
-			byte[] t = new byte[Math.Min(cop[cop.Length-1],3000000)];
-			return t;
+			return new byte[Math.Min(cop[cop.Length-1],3000000)];
 		}
 
 		private void split(long[] segments, string filename)

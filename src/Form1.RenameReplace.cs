@@ -141,8 +141,7 @@ namespace FileUtils
 		/// </summary>
 		private void mnuRenameActionRemAll_Click(object sender, System.EventArgs e)
 		{
-			DialogResult output = MessageBox.Show(this,"Remove all files?","FileUtils", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-			if (output == DialogResult.Yes)
+			if (MessageBox.Show(this,"Remove all files?","FileUtils", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				listRenameFiles.Items.Clear();
 				renameArrayList.Clear();
@@ -294,7 +293,7 @@ namespace FileUtils
 								{
 									File.Copy(sourcePath,destPath, true);
 								}
-								catch(Exception er1)
+								catch(Exception)
 								{
 									errored = true;
 									MessageBox.Show(this,"Failed to copy " + sourcePath,"FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
@@ -358,7 +357,7 @@ namespace FileUtils
 								{
 									File.Copy(sourcePath,destPath, true);
 								}
-								catch(Exception er2)
+								catch(Exception)
 								{
 									errored = true;
 									MessageBox.Show(this,"Failed to copy " + sourcePath,"FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
@@ -413,7 +412,7 @@ namespace FileUtils
 								File.Move(sourcePath, destPath);
 							
 							}	
-							catch(Exception er3)
+							catch(Exception)
 							{
 								errored = true;
 								MessageBox.Show(this,"Failed to rename " + sourcePath,"FileUtils",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
@@ -610,7 +609,6 @@ namespace FileUtils
 		private void addDirReplace(string dir, string fil)
 		{
 			
-			string[] newItems = new string[2];
 			FileInfo tmpFile = null;
 			Icon tmpIcon = null;
 			ListViewItem testItem = null;
@@ -910,7 +908,6 @@ namespace FileUtils
 					{
 						theFilter = ff.filter;
 					}
-					string[] newItems = new string[2];
 					FileInfo tmpFile = null;
 					Icon tmpIcon = null;
 					ListViewItem testItem = null;
@@ -971,7 +968,6 @@ namespace FileUtils
 					{
 						theFilter = ff.filter;
 					}
-					string[] newItems = new string[2];
 					FileInfo tmpFile = null;
 					Icon tmpIcon = null;
 					ListViewItem testItem = null;
@@ -1042,8 +1038,7 @@ namespace FileUtils
 		/// </summary>
 		private void mnuReplaceActionRemAll_Click(object sender, System.EventArgs e)
 		{
-			DialogResult output = MessageBox.Show(this,"Remove all files?","FileUtils", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-			if (output == DialogResult.Yes)
+			if (MessageBox.Show(this,"Remove all files?","FileUtils", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				listReplaceFiles.Items.Clear();
 				replaceArrayList.Clear();

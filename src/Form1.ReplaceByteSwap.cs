@@ -467,9 +467,7 @@ namespace FileUtils
 
 		private void mnuByteSwapActionRemAll_Click(object sender, System.EventArgs e)
 		{
-			DialogResult dr = MessageBox.Show(this,"Remove all files?","FileUtils",MessageBoxButtons.YesNo,MessageBoxIcon.Question);		
-			
-			if( dr == DialogResult.Yes )
+			if( MessageBox.Show(this,"Remove all files?","FileUtils",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes )
 			{
 				listByteSwap.Items.Clear();
 				byteswapArrayList.Clear();

@@ -124,8 +124,6 @@ namespace FileUtils
             int offset;
             bool eof=false;
             string textRow; 
-            bool showOffset=false;
-            Color col=Color.Black;
 
             if(hexBytes==null) return;
             offset=hexScroll.Value;
