@@ -130,7 +130,7 @@ namespace FileUtils
             // Width of the offset column: the hex digit count of the file length. A 0x1A3F-byte
             // file gives 4 digits.
             int offsetDigits=hexBytes.Length.ToString("X").Length;
-            for(i=0;i<50;i++)
+            for(i=0;i<indexBoxes.Length;i++)
             {
                 textRow="";
                 // An offset label is shown only for rows that hold at least one byte. Once a row
@@ -215,7 +215,7 @@ namespace FileUtils
             bool doScroll=false;
             int nb=-1;
 
-            for(int i=0;i<800;i++)
+            for(int i=0;i<hexBoxes.Length;i++)
             {
                 if(box.Equals(hexBoxes[i]))
                 {
@@ -330,7 +330,7 @@ namespace FileUtils
                 // Marks refer to byte positions in the previous buffer, so they are discarded
                 // along with its colours.
                 markArrayList.Clear();
-                for(int i=0;i<800;i++)
+                for(int i=0;i<hexBoxes.Length;i++)
                     hexBoxes[i].BackColor=Color.White;
                 drawHex();
                 statusBar1.Text="Idle";
@@ -743,7 +743,7 @@ namespace FileUtils
             // 0.
             hexBytes=new byte[0];
             markArrayList.Clear();
-            for(int i=0;i<800;i++)
+            for(int i=0;i<hexBoxes.Length;i++)
                 hexBoxes[i].BackColor=Color.White;
             drawHex();
             tbHexSave.Enabled=true;
@@ -767,7 +767,7 @@ namespace FileUtils
                 // The bottom visible row index, in rows not bytes, e.g. (400-20)/19-1 = 19.
                 int bottomRow=((panel13.Height-20)/19)-1;
                 int nb=-1;
-                for(int i=0;i<50;i++)
+                for(int i=0;i<textBoxes.Length;i++)
                 {
                     if(box.Equals(textBoxes[i]))
                     {
