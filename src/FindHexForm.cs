@@ -437,13 +437,11 @@ namespace FileUtils {
 				char[] trimchar = {' '};
 				txtHex.Text = txtHex.Text.TrimEnd(trimchar).TrimStart(trimchar);
 				for(int i=0; i<(txtHex.Text.Length); i++) {
-					if(txtHex.Text.ToLower()[i].Equals('a') || txtHex.Text.ToLower()[i].Equals('b') ||
+					if(!(txtHex.Text.ToLower()[i].Equals('a') || txtHex.Text.ToLower()[i].Equals('b') ||
 						txtHex.Text.ToLower()[i].Equals('c') || txtHex.Text.ToLower()[i].Equals('d') || 
 						txtHex.Text.ToLower()[i].Equals('e') || txtHex.Text.ToLower()[i].Equals('f') ||
-						(txtHex.Text[i] >= '0' && txtHex.Text[i] <= '9') || txtHex.Text[i] == ' ')
-						result = (result) ? true:false;
-					else
-						result = (result) ? false:false;
+						(txtHex.Text[i] >= '0' && txtHex.Text[i] <= '9') || txtHex.Text[i] == ' '))
+						result = false;
 				}
 
 				// Spaces do not separate bytes: digits are paired after all spaces are removed.
@@ -464,7 +462,7 @@ namespace FileUtils {
 				}
 				for(int i=0; i<scan.Length; i++) {
 					if(scan[i].Length==0 || scan[i].Length>2) {
-						result = (result) ? false:false;
+						result = false;
 					}
 				}
 				if(!result) {
@@ -481,10 +479,8 @@ namespace FileUtils {
 				char[] trimchar = {' '};
 				txtDec.Text = txtDec.Text.TrimEnd(trimchar).TrimStart(trimchar);
 				for(int i=0; i<(txtDec.Text.Length); i++) {
-					if(char.IsNumber(txtDec.Text[i]) || char.IsWhiteSpace(txtDec.Text[i]))
-						result = (result) ? true:false;
-					else
-						result = (result) ? false:false;
+					if(!(char.IsNumber(txtDec.Text[i]) || char.IsWhiteSpace(txtDec.Text[i])))
+						result = false;
 				}
 				// Splits on single spaces, so two spaces in a row give an empty entry, which is
 				// rejected.
@@ -493,12 +489,12 @@ namespace FileUtils {
 					// Three digits may still exceed a byte; byte.Parse rejects anything over 255,
 					// such as "300".
 					if(scan[i].Length==0 || scan[i].Length>3) {
-						result = (result) ? false:false;
+						result = false;
 					}else{
 						try {
 							byte.Parse(scan[i]);
 						}catch(Exception) {
-							result = (result) ? false:false;
+							result = false;
 						}
 					}
 				}
@@ -516,10 +512,8 @@ namespace FileUtils {
 				for(int i=0; i<txtChar.Text.Length; i++) {
 					// Every character code must fit in one byte. Convert.ToByte then gives that
 					// code, for example 'A' gives 65.
-					if(Convert.ToInt32(txtChar.Text[i])<256)
-						result = (result) ? true:false;
-					else
-						result = (result) ? false:false;
+					if(Convert.ToInt32(txtChar.Text[i])>=256)
+						result = false;
 				}
 				if(!result) {
 					e.Cancel = true;
