@@ -12,11 +12,6 @@ namespace FileUtils
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        #region ...
-
-
-        #endregion
-
         #region Mark hex
 
         private void mnuHexActionFindMark_Click(object sender, System.EventArgs e)
